@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// No fields or logic; attaching it adds no behaviour.
+/// </summary>
+public class MySpisok : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

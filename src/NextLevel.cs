@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class NextLevel : MonoBehaviour {
+
+    public int nextLevel;
+    public int unlockLevel;
+
+    void Start()
+    {
+        
+
+    }
+
+	void OnTriggerEnter2D(Collider2D col)
+    {
+        // Progress only rises. Once LevelSave reaches unlockLevel, this trigger neither saves nor
+        // loads.
+        if (col.gameObject.tag == "Player" && PlayerPrefs.GetInt("LevelSave") < unlockLevel)
+        {
+            PlayerPrefs.SetInt("LevelSave", unlockLevel);
+            SceneManager.LoadScene(nextLevel);
+        }
+
+	}
+	
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class V16_Damage : MonoBehaviour {
+    private V16_Health V16_D;
+    public GameObject v16_Blood;
+	// Use this for initialization
+	void Start () {
+        // A V16_Health must sit on a parent. Its v16_H is polled every frame.
+        V16_D = GetComponentInParent<V16_Health>();
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        if(V16_D.v16_H <= 0)
+        {
+            Instantiate(v16_Blood, transform.position, transform.rotation);
+            // Removing itself makes the blood spawn only once per death.
+            Destroy(gameObject);
+        }
+	}
+}
