@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Statuses 1–3 fire bulletPrefab and 4–6 fire bulletPrefab_2. Reload times cycle 1,2,3 within each

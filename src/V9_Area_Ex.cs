@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Lives on a child of a virus; touching the player kills the parent virus through its V9_Health
