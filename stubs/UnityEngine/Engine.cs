@@ -81,7 +81,7 @@ namespace UnityEngine
                 fixedBacklog -= Time.fixedDeltaTime;
                 Time.fixedTime += Time.fixedDeltaTime;
                 Send("FixedUpdate");
-                foreach (GameObject o in objects.Where(o => o.inScene && o.activeInHierarchy).ToList())
+                foreach (GameObject o in Live())
                 {
                     Rigidbody body = o.GetComponent<Rigidbody>();
                     Rigidbody2D body2D = o.GetComponent<Rigidbody2D>();
@@ -99,7 +99,7 @@ namespace UnityEngine
                     Resume(routine);
                 }
             }
-            foreach (GameObject o in destroyQueue.ToList())
+            foreach (GameObject o in destroyQueue)
             {
                 Remove(o);
             }
@@ -119,9 +119,14 @@ namespace UnityEngine
             }
         }
 
+        static List<GameObject> Live()
+        {
+            return objects.Where(o => o.inScene && o.activeInHierarchy).ToList();
+        }
+
         static List<MonoBehaviour> Running()
         {
-            return objects.Where(o => o.inScene && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            return Live().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
         static void Call(MonoBehaviour script, string message)
