@@ -7,6 +7,22 @@ using Xunit;
 /// </summary>
 public class MenuTests : SceneTest
 {
+    static void Simon()
+    {
+        SimonScr simon = Make("Simon").AddComponent<SimonScr>();
+        simon.sceneNum = 3;
+        simon.timeSimon = 1;
+    }
+
+    static GameObject Exit()
+    {
+        NextLevel exit = Make("Exit").AddComponent<NextLevel>();
+        exit.nextLevel = 3;
+        exit.unlockLevel = 4;
+        Engine.Frame();
+        return exit.gameObject;
+    }
+
     [Fact]
     public void SplashScreen_loads_on_the_first_frame_and_SimonScr_after_timeSimon()
     {
@@ -14,9 +30,7 @@ public class MenuTests : SceneTest
         Engine.Frame();
         Assert.Equal(1, Scene());
 
-        SimonScr simon = Make("Simon").AddComponent<SimonScr>();
-        simon.sceneNum = 3;
-        simon.timeSimon = 1;
+        Simon();
         Engine.Run(0.9f);
         Assert.Equal(1, Scene());
         Engine.Run(0.2f);
@@ -26,9 +40,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void SimonScr_is_held_while_the_game_is_paused()
     {
-        SimonScr simon = Make("Simon").AddComponent<SimonScr>();
-        simon.sceneNum = 3;
-        simon.timeSimon = 1;
+        Simon();
         Time.timeScale = 0;
         Engine.Run(2);
         Assert.Equal(0, Scene());
@@ -57,11 +69,8 @@ public class MenuTests : SceneTest
     [Fact]
     public void NextLevel_raises_LevelSave_and_loads_the_next_level_when_the_player_arrives()
     {
-        NextLevel exit = Make("Exit").AddComponent<NextLevel>();
-        exit.nextLevel = 3;
-        exit.unlockLevel = 4;
-        Engine.Frame();
-        exit.gameObject.SendMessage("OnTriggerEnter2D", Make("Sub", "Player").AddComponent<Collider2D>());
+        GameObject exit = Exit();
+        exit.SendMessage("OnTriggerEnter2D", Make("Sub", "Player").AddComponent<Collider2D>());
         Assert.Equal(4, PlayerPrefs.GetInt("LevelSave"));
         Assert.Equal(3, Scene());
     }
@@ -69,15 +78,12 @@ public class MenuTests : SceneTest
     [Fact]
     public void NextLevel_ignores_other_contacts_and_never_lowers_progress()
     {
-        NextLevel exit = Make("Exit").AddComponent<NextLevel>();
-        exit.nextLevel = 3;
-        exit.unlockLevel = 4;
-        Engine.Frame();
-        exit.gameObject.SendMessage("OnTriggerEnter2D", Make("Virus", "Enemy").AddComponent<Collider2D>());
+        GameObject exit = Exit();
+        exit.SendMessage("OnTriggerEnter2D", Make("Virus", "Enemy").AddComponent<Collider2D>());
         Assert.Equal(0, PlayerPrefs.GetInt("LevelSave"));
 
         PlayerPrefs.SetInt("LevelSave", 6);
-        exit.gameObject.SendMessage("OnTriggerEnter2D", Make("Sub", "Player").AddComponent<Collider2D>());
+        exit.SendMessage("OnTriggerEnter2D", Make("Sub", "Player").AddComponent<Collider2D>());
         Assert.Equal(6, PlayerPrefs.GetInt("LevelSave"));
         Assert.Equal(0, Scene());
     }
