@@ -14,6 +14,7 @@ public class V10_Health : MonoBehaviour {
     public int BonusInt;
     public GameObject bonusH;
     private Animator myAnim;
+    private bool isDead;
 	// Use this for initialization
 	void Start () {
         myAnim = GetComponent<Animator>();
@@ -51,8 +52,9 @@ public class V10_Health : MonoBehaviour {
 
 		}
         // The death check runs on every trigger entry, whatever the tag.
-        if(virushealth <= 0)
+        if(virushealth <= 0 && !isDead)
         {
+            isDead = true;
             myAnim.SetTrigger("Virus_Die");
             // The int overload excludes the maximum, so the roll is 1 to 9 and a bonus drops one
             // time in nine.
@@ -65,6 +67,7 @@ public class V10_Health : MonoBehaviour {
         if(BonusInt == 5)
         {
             Instantiate(bonusH, bloodSpawn.position, bloodSpawn.rotation);
+            BonusInt = 0;
         }
 		// "KillZone" removes the virus at once, with no death animation, blood or bonus.
 		if(col.gameObject.tag == "KillZone")

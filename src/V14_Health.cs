@@ -11,6 +11,7 @@ public class V14_Health : MonoBehaviour {
     public GameObject virusBlood;
     public Transform spawnPoint;
     private Animator myAnim;
+    private bool isDead;
     public int gunDamage = 1;
     public int gunDamage2 = 1;
     /// <summary>
@@ -55,8 +56,9 @@ public class V14_Health : MonoBehaviour {
         }
         // The check runs on every trigger entry after damage is applied. The string "Time_to_Die"
         // must match the coroutine name.
-        if (v14_Health <= 0)
+        if (v14_Health <= 0 && !isDead)
         {
+            isDead = true;
             myAnim.SetTrigger("V14_Die");
             Instantiate(virusBlood, spawnPoint.position, spawnPoint.rotation);
             StartCoroutine("Time_to_Die");

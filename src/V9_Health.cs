@@ -21,6 +21,7 @@ public class V9_Health : MonoBehaviour {
     public float time_to_Die = 1f;
 
     Animator myAnim;
+    bool isDead;
 
 	void Start () {
         myAnim = GetComponent<Animator>();
@@ -52,10 +53,10 @@ public class V9_Health : MonoBehaviour {
         virushealth = virushealth - orbDam;
         myAnim.SetTrigger("Virus_Hit");
       }
-        // Runs again on every later trigger while health stays at or below zero, each time
-        // re-rolling, spawning blood and starting another timer.
-        if (virushealth <= 0)
+        // Runs once, on the first trigger at or below zero health.
+        if (virushealth <= 0 && !isDead)
         {
+            isDead = true;
             myAnim.SetTrigger ("Virus_Die");
             // The integer overload excludes the upper bound, so this yields 1 to 9 and a roll of 5
             // comes up about one time in nine.
@@ -64,11 +65,11 @@ public class V9_Health : MonoBehaviour {
             // Started by name, so the string must match the coroutine's method name exactly.
             StartCoroutine("Time_to_Die");
         }
-        // Checked on every trigger, not only on death; BonusInt keeps its last roll, or its
-        // Inspector value, between calls.
+        // Checked on every trigger; the roll is cleared once its bonus spawns, so it drops once.
         if(BonusInt == 5)
         {
             Instantiate(bonusH, bloodSpawn.position, bloodSpawn.rotation);
+            BonusInt = 0;
         }
         // Destroys at once, skipping the death animation and delay.
         if(col.gameObject.tag == "KillZone")

@@ -20,6 +20,7 @@ public class V_Cannon_1 : MonoBehaviour {
     public float time_to_Die = 1f;
 
     Animator myAnim;
+    bool isDead;
 
 	void Start () {
         myAnim = GetComponent<Animator>();
@@ -54,10 +55,10 @@ public class V_Cannon_1 : MonoBehaviour {
             virushealth = virushealth - orbDam;
             myAnim.SetTrigger("Virus_Hit");
         }
-        // Every trigger at or below zero health repeats this block, including the random roll and
-        // the blood spawn.
-        if (virushealth <= 0)
+        // Runs once, on the first trigger at or below zero health.
+        if (virushealth <= 0 && !isDead)
         {
+            isDead = true;
             myAnim.SetTrigger("Virus_Die");
             // Range is 1 to 9 because the integer upper bound is exclusive.
             BonusInt = Random.Range(1, 10);
@@ -65,10 +66,11 @@ public class V_Cannon_1 : MonoBehaviour {
             // Name-based start; must match Time_to_Die.
             StartCoroutine("Time_to_Die");
         }
-        // Checked on every trigger with the last stored roll, not only on the killing hit.
+        // Checked on every trigger with the last stored roll; cleared once its bonus spawns.
         if (BonusInt == 5)
         {
             Instantiate(bonusH, bloodSpawn.position, bloodSpawn.rotation);
+            BonusInt = 0;
         }
         // Leaving through the kill zone destroys at once with no bonus roll.
         if (col.gameObject.tag == "KillZone")

@@ -20,6 +20,7 @@ public class Virus_1_Health : MonoBehaviour {
     public float time_to_Die = 1f;
 
     Animator myAnim;
+    bool isDead;
 
 	void Start () {
         myAnim = GetComponent<Animator>();
@@ -47,9 +48,10 @@ public class Virus_1_Health : MonoBehaviour {
         virushealth = virushealth - orbDam;
         myAnim.SetTrigger("Virus_Hit");
       }
-        // Repeats on every later trigger while health stays at or below zero.
-        if (virushealth <= 0)
+        // Runs once, on the first trigger at or below zero health.
+        if (virushealth <= 0 && !isDead)
         {
+            isDead = true;
             myAnim.SetTrigger ("Virus_Die");
             // Yields 1 to 9; the upper bound is exclusive for integers.
             BonusInt = Random.Range(1, 10);
@@ -57,10 +59,11 @@ public class Virus_1_Health : MonoBehaviour {
             // Name-based start; must match Time_to_Die.
             StartCoroutine("Time_to_Die");
         }
-        // Uses the stored roll on every trigger, not only the killing one.
+        // Uses the stored roll on every trigger; cleared once its bonus spawns.
         if(BonusInt == 5)
         {
             Instantiate(bonusH, bloodSpawn.position, bloodSpawn.rotation);
+            BonusInt = 0;
         }
         if(col.gameObject.tag == "KillZone")
         {

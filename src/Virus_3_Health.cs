@@ -8,6 +8,7 @@ using System.Collections;
 public class Virus_3_Health : MonoBehaviour {
 
     Animator myAnim;
+    bool isDead;
 
     public int v3health = 1;
     public int gunDamage = 1;
@@ -50,10 +51,10 @@ public class Virus_3_Health : MonoBehaviour {
             v3health = v3health - orbDam;
             myAnim.SetTrigger("V3_Hit");
         }
-        // Repeats on every later trigger while health stays at or below zero, spawning the death
-        // sound each time.
-        if (v3health <= 0)
+        // Runs once, on the first trigger at or below zero health.
+        if (v3health <= 0 && !isDead)
         {
+            isDead = true;
             myAnim.SetTrigger("V3_Die");
             // Yields 1 to 9, so 5 is about a one-in-nine chance.
             BonusInt = Random.Range(1, 10);
@@ -61,10 +62,11 @@ public class Virus_3_Health : MonoBehaviour {
             // Name-based start; must match Time_to_Die.
             StartCoroutine("Time_to_Die");
         }
-        // Tested with the stored roll on every trigger.
+        // Tested with the stored roll on every trigger; cleared once its bonus spawns.
         if (BonusInt == 5)
         {
             Instantiate(bonusH, transform.position, transform.rotation);
+            BonusInt = 0;
         }
         if (col.gameObject.tag == "KillZone")
         {

@@ -54,6 +54,8 @@ public class VirusTests : SceneTest
         Assert.Equal(0, Health(virus, healthField));
         Assert.True(animator.GetBool(trigger + "Die"));
         Assert.Equal(1, Count("Blood"));
+        Hit(virus.gameObject, "Gun");
+        Assert.Equal(1, Count("Blood"));
         Engine.Run(0.46f);
         Assert.True(Alive(virus.gameObject));
         Engine.Run(0.06f);
@@ -70,7 +72,9 @@ public class VirusTests : SceneTest
     {
         string healthField = type == typeof(Virus_3_Health) ? "v3health" : "virushealth";
         UnityEngine.Random.InitState(11);
-        Hit(Virus(type, 1, healthField).gameObject, "Gun");
+        GameObject virus = Virus(type, 1, healthField).gameObject;
+        Hit(virus, "Gun");
+        Hit(virus, "Gun");
         Assert.Equal(1, Count("Bonus"));
         UnityEngine.Random.InitState(0);
         Hit(Virus(type, 1, healthField).gameObject, "Gun");
