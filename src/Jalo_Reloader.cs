@@ -23,7 +23,8 @@ public class Jalo_Reloader : MonoBehaviour {
         
         if (reload <= 0)
         {
-            
+            // The next show is one cycle away, so one Time_to_Shoot runs per cycle.
+            reload = shooting + load;
             jalo.SetActive(true);
             StartCoroutine("Time_to_Shoot");
         }

@@ -22,12 +22,14 @@ public class V12_Shooting : MonoBehaviour {
         if(time_toshoot <= 0)
         {
             myAnima.SetTrigger("Muzzle");
+            // Holds the timer for the wait and the reload, so one shot starts per reload.
+            time_toshoot = time_beetven_shoot + time_reload;
             StartCoroutine("StartShooting");
         }
 	}
     /// <summary>
     /// The muzzle animation starts first, and the bullet follows time_beetven_shoot seconds later
-    /// (0.5 by default). The timer resets to time_reload only when the bullet spawns.
+    /// (0.5 by default). The timer resets to time_reload again when the bullet spawns.
     /// </summary>
     IEnumerator StartShooting()
     {

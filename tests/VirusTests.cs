@@ -226,7 +226,7 @@ public class VirusTests : SceneTest
         Engine.Run(0.14f);
         Assert.Equal(0, Count("V12_Bullet"));
         Engine.Run(0.06f);
-        Assert.NotEqual(0, Count("V12_Bullet"));
+        Assert.Equal(1, Count("V12_Bullet"));
         Assert.Equal(3, shooting.time_toshoot, 1);
     }
 

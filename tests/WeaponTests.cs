@@ -84,7 +84,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void Jalo_Reloader_shows_the_jalo_for_shooting_seconds_once_reload_has_run_out()
+    public void Jalo_Reloader_shows_the_jalo_for_shooting_seconds_each_load_seconds()
     {
         GameObject jalo = Make("Jalo");
         jalo.SetActive(false);
@@ -98,6 +98,10 @@ public class WeaponTests : SceneTest
         Assert.True(jalo.activeSelf);
         Engine.Run(0.1f);
         Assert.False(jalo.activeSelf);
+        Engine.Run(0.9f);
+        Assert.False(jalo.activeSelf);
+        Engine.Run(0.1f);
+        Assert.True(jalo.activeSelf);
     }
 
     [Fact]
