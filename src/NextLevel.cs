@@ -14,11 +14,13 @@ public class NextLevel : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D col)
     {
-        // Progress only rises. Once LevelSave reaches unlockLevel, this trigger neither saves nor
-        // loads.
-        if (col.gameObject.tag == "Player" && PlayerPrefs.GetInt("LevelSave") < unlockLevel)
+        // Progress only rises. Once LevelSave reaches unlockLevel, this trigger only loads.
+        if (col.gameObject.tag == "Player")
         {
-            PlayerPrefs.SetInt("LevelSave", unlockLevel);
+            if (PlayerPrefs.GetInt("LevelSave") < unlockLevel)
+            {
+                PlayerPrefs.SetInt("LevelSave", unlockLevel);
+            }
             SceneManager.LoadScene(nextLevel);
         }
 

@@ -81,11 +81,12 @@ public class MenuTests : SceneTest
         GameObject exit = Exit();
         exit.SendMessage("OnTriggerEnter2D", Make("Virus", "Enemy").AddComponent<Collider2D>());
         Assert.Equal(0, PlayerPrefs.GetInt("LevelSave"));
+        Assert.Equal(0, Scene());
 
         PlayerPrefs.SetInt("LevelSave", 6);
         exit.SendMessage("OnTriggerEnter2D", Make("Sub", "Player").AddComponent<Collider2D>());
         Assert.Equal(6, PlayerPrefs.GetInt("LevelSave"));
-        Assert.Equal(0, Scene());
+        Assert.Equal(3, Scene());
     }
 
     [Fact]
