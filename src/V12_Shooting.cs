@@ -5,14 +5,14 @@ using UnityEngine;
 public class V12_Shooting : MonoBehaviour {
     public GameObject V12_Bullet;
     public GameObject muzzeiFlash;
-    private Animator myAnima;
+    private Animator myAnim;
     public float time_toshoot = 3;
     public float time_reload = 3;
     public float time_beetven_shoot = 0.5f;
 	// Use this for initialization
 	void Start () {
         // The Animator may sit on a parent and needs a "Muzzle" trigger.
-        myAnima = GetComponentInParent<Animator>();
+        myAnim = GetComponentInParent<Animator>();
 	}
 	
 	void FixedUpdate () {
@@ -21,7 +21,7 @@ public class V12_Shooting : MonoBehaviour {
         time_toshoot -= Time.deltaTime;
         if(time_toshoot <= 0)
         {
-            myAnima.SetTrigger("Muzzle");
+            myAnim.SetTrigger("Muzzle");
             // Holds the timer for the wait and the reload, so one shot starts per reload.
             time_toshoot = time_beetven_shoot + time_reload;
             StartCoroutine("StartShooting");
