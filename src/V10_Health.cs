@@ -74,5 +74,10 @@ public class V10_Health : MonoBehaviour {
 		{
             Destroy(gameObject);
 		}		
-	}				IEnumerator Time_to_Die(){		yield return new WaitForSeconds(time_to_Die);		Destroy(this.gameObject);	}
+	}
+    IEnumerator Time_to_Die()
+    {
+        yield return new WaitForSeconds(time_to_Die);
+        Destroy(this.gameObject);
+    }
 }
