@@ -5,7 +5,7 @@ public class PingPongMotion : MonoBehaviour
 
     private Transform ThisTransform;
     private Vector3 OrigPos = Vector3.zero;
-    public Vector3 MoveAxes = Vector2.zero;
+    public Vector3 MoveAxes = Vector3.zero;
     public float Distance = 3f;
 
     void Awake()
