@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 12: the effects.
+/// The effects.
 /// </summary>
 public class EffectTests : SceneTest
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 4: start screens, menu buttons, level progress and level select, pause.
+/// Start screens, menu buttons, level progress and level select, pause.
 /// </summary>
 public class MenuTests : SceneTest
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 5 and 6: the camera's scroll and the player's and objects' movement.
+/// The camera's scroll and the player's and objects' movement.
 /// </summary>
 public class MovementTests : SceneTest
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 9: the projectiles.
+/// The projectiles.
 /// </summary>
 public class ProjectileTests : SceneTest
 {

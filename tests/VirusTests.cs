@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 10 and 11: the viruses' damage and death, waking and attacks. The health scripts share
+/// The viruses' damage and death, waking and attacks. The health scripts share
 /// their rules under different field and trigger names, so their Inspector values are set by name.
 /// </summary>
 public class VirusTests : SceneTest

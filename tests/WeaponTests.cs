@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 7 and 8: the player's weapons, upgrades and energy.
+/// The player's weapons, upgrades and energy.
 /// </summary>
 public class WeaponTests : SceneTest
 {
